@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Linq;
 using Microsoft.Windows.Design.Metadata;
 using Microsoft.Windows.Design;
-using Microsoft.Windows.Design.Interaction;
 using System.Windows.Shapes;
 using System.Windows.Media.Effects;
 using System.Windows.Controls;
