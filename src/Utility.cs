@@ -62,7 +62,6 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
         public override void InitializeDefaults(ModelItem item)
         {
             Utility.SendWebRequest(new RequestData(item.ItemType.Assembly, "Created " + item.ItemType.Name));
-            base.InitializeDefaults(item);
         }
     }
 }
