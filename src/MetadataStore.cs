@@ -23,9 +23,9 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
         /// the ToolboxBrowsableBehavior members they stand for. Enum.ToObject does not check
         /// whether a value is defined, so a wrong number still yields a boxed enum.
         /// </summary>
-        static byte _toolBoxBrowsableBehaviur_AddedByDefault = 0;
+        static byte _toolBoxBrowsableBehavior_AddedByDefault = 0;
         static byte _toolBoxBrowsableBehavior_CanBeAdded = 1;
-        static byte _toolBoxBrowsableBehaviur_Disabled = 2;
+        static byte _toolBoxBrowsableBehavior_Disabled = 2;
 
         /// <summary>
         /// Looks the enum up by name at run time, so this code does not need it at compile time.
@@ -56,13 +56,13 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
 				}
 				else if (hideFromToolbox)
 				{
-					behavior = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehaviur_Disabled);
+					behavior = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_Disabled);
 				}
 				else
 				{
 					// Reached only when hideFromToolbox is false. couldBeAddedToToolboxManually
 					// has no effect here.
-					behavior = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehaviur_AddedByDefault);
+					behavior = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_AddedByDefault);
 				}
 				if (behavior != null)
 				{
@@ -98,7 +98,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
 				bool isVSEnvironment = System.Diagnostics.Process.GetCurrentProcess().MainModule.ModuleName.Equals("devenv.exe");
 				// Computed once per read so that every ConstructToolboxBrowsableAttribute call in
 				// this getter sees the same answer.
-				bool supportsToolBozBrowsableBehaviorAttributes = ToolboxBrowsableBehaviorType != null;
+				bool supportsToolBoxBrowsableBehaviorAttributes = ToolboxBrowsableBehaviorType != null;
 
                 AttributeTableBuilder builder = new AttributeTableBuilder();
                 // Only the assembly of XamOrgChart is kept from this line. t is reassigned for
@@ -117,7 +117,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 t = a.GetType("Infragistics.Controls.Maps.OrgChartNodesPanel");
 				// Hidden types pass hide = true and manual = false. In Visual Studio with the
 				// behavior enum this gives Disabled, and without it ToolboxBrowsableAttribute.No.
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
                 builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -126,7 +126,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 // Each block reassigns t, and the property entries that follow attach to that
                 // type. A property block must stay after the type lookup it belongs to.
                 t = a.GetType("Infragistics.Controls.Maps.OrgChartNodeSelectionEventArgs");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
                 builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -146,7 +146,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 });
 
                 t = a.GetType("Infragistics.Controls.Maps.OrgChartNodeLayoutCollection");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
 				builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -156,7 +156,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 // OrgChartNodeMouseWheelEventArgs each declare a MouseEventArgs entry. They stay
                 // apart because the resource key is prefixed by the owning type.
                 t = a.GetType("Infragistics.Controls.Maps.OrgChartNodeMouseEventArgs");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
 				builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -168,7 +168,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 });
 
                 t = a.GetType("Infragistics.Controls.Maps.OrgChartNodeEventArgs");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
 				builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -180,7 +180,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 });
 
                 t = a.GetType("Infragistics.Controls.Maps.OrgChartNodeClickEventArgs");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
 				builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -195,7 +195,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 // use resource keys with the OrgChartNodeLayout prefix, so the two descriptions
                 // can differ.
                 t = a.GetType("Infragistics.Controls.Maps.OrgChartNodeLayout");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
 				builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -259,7 +259,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 });
 
                 t = a.GetType("Infragistics.Controls.Maps.OrgChartNodeMouseWheelEventArgs");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
 				builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -273,7 +273,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 // OrgChartNode is hidden from the toolbox but still gets descriptions, so its
                 // properties read well when it shows up in the property grid.
                 t = a.GetType("Infragistics.Controls.Maps.OrgChartNode");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
 				builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -331,7 +331,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 // The event args types in this hidden section get descriptions only. No category
                 // or analytics attribute is attached to them.
                 t = a.GetType("Infragistics.Controls.Maps.NodeLayoutAssignedEventArgs");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
 				builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -349,7 +349,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 // SelectedOrgChartNodesCollection ends the hidden section. Entries added after
                 // this point may be toolbox-visible.
                 t = a.GetType("Infragistics.Controls.Maps.SelectedOrgChartNodesCollection");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
 				builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -370,7 +370,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
 				// default or gets Yes. Outside Visual Studio, visibility depends on whether the
 				// XamOrgChartAssetLibrary resource string is non-empty. The same string also names
 				// the toolbox category.
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, false, false, !string.IsNullOrEmpty(SR.GetString("XamOrgChartAssetLibrary")));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, false, false, !string.IsNullOrEmpty(SR.GetString("XamOrgChartAssetLibrary")));
                 builder.AddCustomAttributes(t, new Attribute[] 
                 { 
                     attribute,
@@ -537,7 +537,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
 				// OrgChartNodeControl passes hide = true, so Visual Studio keeps it out of the
 				// toolbox. Other hosts show it only when the supporting-controls asset library
 				// resource string is non-empty. The toolbox category uses that same string.
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(SR.GetString("XamOrgChartSupportingControlsAssetLibrary")));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(SR.GetString("XamOrgChartSupportingControlsAssetLibrary")));
                 builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute,
@@ -553,7 +553,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 // The automation peer is hidden from the toolbox, yet it still gets telemetry and
                 // category analytics like XamOrgChart.
                 t = a.GetType("Infragistics.Controls.Maps.XamOrgChartAutomationPeer");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
 				builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
@@ -581,7 +581,7 @@ namespace Infragistics.Controls.Maps.XamOrgChartDesign {
                 // OrgChartNodeAutomationPeer gets descriptions only, with no category or
                 // telemetry. This follows the pattern of the other hidden types.
                 t = a.GetType("Infragistics.Controls.Maps.OrgChartNodeAutomationPeer");
-				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBozBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
+				attribute = ConstructToolboxBrowsableAttribute(isVSEnvironment, supportsToolBoxBrowsableBehaviorAttributes, true, false, !string.IsNullOrEmpty(""));
 				builder.AddCustomAttributes(t, new Attribute[] 
                 {
 					attribute
